@@ -77,29 +77,22 @@ namespace QuickSenseConfigWizard
             break;
         }
         this.gswBoardIDNum.Value = (Decimal) System.Convert.ToInt32(this.mw.g_hashSettings[(object) "BOARD_ID"]);
-        // Value must lie within the control's Minimum and Maximum or the setter throws. This
-        // control's Maximum is only changed by the max-frequency handler, which first runs on the
-        // next line.
-        this.gswUpdateFreqNum.Value = (Decimal) System.Convert.ToInt32(this.mw.g_hashSettings[(object) "LOW_UPDATE_FREQUENCY"]);
+        // Value must lie within the control's Minimum and Maximum or the setter throws. The
+        // maximum goes first: its handler raises the default control's Maximum to it.
         this.gswMaxFreqNum.Value = (Decimal) System.Convert.ToInt32(this.mw.g_hashSettings[(object) "HIGH_UPDATE_FREQUENCY"]);
+        this.gswUpdateFreqNum.Value = (Decimal) System.Convert.ToInt32(this.mw.g_hashSettings[(object) "LOW_UPDATE_FREQUENCY"]);
         this.m_nudRXBuffSize.Value = (Decimal) System.Convert.ToInt32(this.mw.g_hashSettings[(object) "RX_BUFFER_SIZE"]);
         this.gswEnumInfoCheck.Checked = System.Convert.ToBoolean(this.mw.g_hashSettings[(object) "ENUMERATION_INFO"]);
         // Bit 1 is Periodic, 2 is Update and 4 is Demand. For example, 5 checks Periodic and
         // Demand.
         short int16_1 = System.Convert.ToInt16(this.mw.g_hashSettings[(object) "TRANSFER_MODE_SUPPORTED"]);
-        if (((int) int16_1 & 1) > 0)
-          this.gswTMPeriodic.Checked = true;
-        if (((int) int16_1 & 2) > 0)
-          this.gswTMUpdate.Checked = true;
-        if (((int) int16_1 & 4) > 0)
-          this.gswTMDemand.Checked = true;
+        this.gswTMPeriodic.Checked = ((int) int16_1 & 1) > 0;
+        this.gswTMUpdate.Checked = ((int) int16_1 & 2) > 0;
+        this.gswTMDemand.Checked = ((int) int16_1 & 4) > 0;
         // Bit 1 is Selected and bit 2 is Selected and Updated. The default of 3 checks both.
         short int16_2 = System.Convert.ToInt16(this.mw.g_hashSettings[(object) "TRANSFER_TYPE_SUPPORTED"]);
-        if (((int) int16_2 & 1) > 0)
-          this.gswTTSel.Checked = true;
-        if (((int) int16_2 & 2) <= 0)
-          return;
-        this.gswTTSelAndUpdated.Checked = true;
+        this.gswTTSel.Checked = ((int) int16_2 & 1) > 0;
+        this.gswTTSelAndUpdated.Checked = ((int) int16_2 & 2) > 0;
       }
     }
 

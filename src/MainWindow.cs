@@ -70,6 +70,29 @@ namespace QuickSenseConfigWizard
                 m_pageLed.m_GridControl[0, j].Text = (j - 1).ToString();
             m_pageComms = new CommunicationsPage(this, load_defaults);
 
+            // The LED page lists the project's LED pins and shows its pin sharing.
+            string sPinShareCtrl = null;
+            foreach (Port port in ThePorts)
+            {
+                foreach (PortPin pp in port.Pins)
+                {
+                    string name = "P" + pp._Port + "." + pp._PortPin;
+                    if (pp.AssignedFunction == PIN_FUNCTION.I_PS)
+                        sPinShareCtrl = name;
+                    if (pp.AssignedFunction != PIN_FUNCTION.I_LED)
+                        continue;
+                    ListViewItem lvi = m_pageLed.m_lvPinMap.Items.Add(name, name, -1);
+                    lvi.SubItems.Add(pp.LED_Active == (int)PIN_LED_ACTIVE.I_HIGH ? "High" : "Low");
+                    lvi.SubItems.Add(pp.LED_Bind_Event == (int)PIN_LED_BIND_EVENT.I_INACTIVE ? "Inactive" : "Active");
+                }
+            }
+            if (Convert.ToBoolean(g_hashSettings["PinShare"]))
+            {
+                m_pageLed.m_btnEnablePinShare.PerformClick();
+                if (sPinShareCtrl != null)
+                    m_pageLed.m_tbPinShareCtrl.Text = sPinShareCtrl;
+            }
+
             Control[] pages = { m_pageComms, m_pageLed, page_ps };
             for (int i = 0; i < pages.Length; i++)
             {

@@ -21,7 +21,7 @@ namespace ConfigWizard.Tests
 
         public static void Raise(Control control, string method, EventArgs e)
         {
-            typeof(Control).GetMethod(method, c_Any).Invoke(control, new object[] { e });
+            control.GetType().GetMethod(method, c_Any).Invoke(control, new object[] { e });
         }
 
         public static void Click(Control control)
