@@ -64,6 +64,7 @@ namespace ConfigWizard.Tests
                 Assert.Equal(new[] { true, false, true }, new[] { page.gswTMPeriodic.Checked, page.gswTMUpdate.Checked, page.gswTMDemand.Checked });
                 Assert.Equal(150, page.gswUpdateFreqNum.Value);
                 Assert.Equal(new[] { "P3.0" }, opened.m_pageLed.m_lvPinMap.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.True(opened.m_pageLed.m_tbPinShareCtrl.Enabled);
                 Assert.Equal("P3.1", opened.m_pageLed.m_tbPinShareCtrl.Text);
                 Assert.Equal("Si1142", opened.m_pageLed.m_GridControl[3, 1].CellValue);
             }
