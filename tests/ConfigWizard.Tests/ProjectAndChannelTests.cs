@@ -71,12 +71,10 @@ namespace ConfigWizard.Tests
             File.Delete(path);
         }
 
-        static ThresholdDialog Channels(MainWindow mw, Action<ThresholdDialog> act)
+        static void Channels(MainWindow mw, Action<ThresholdDialog> act)
         {
-            ThresholdDialog shown = null;
-            Ui.WhenShown<ThresholdDialog>(dlg => { shown = dlg; act(dlg); });
+            Ui.WhenShown(act);
             Ui.Field<ToolStripMenuItem>(mw, "m_miChannels").PerformClick();
-            return shown;
         }
 
         [Fact]
