@@ -85,10 +85,10 @@ namespace QuickSenseConfigWizard
                 string newProgramName;
                 foreach (XmlNode programNode in programNodeList)
                 {
-                    newProgramName = programNode.SelectSingleNode("//Prog_Name").InnerText;
+                    newProgramName = programNode.SelectSingleNode(".//Prog_Name").InnerText;
                     if (newProgramName == programName)
                     {
-                        string newVersion = programNode.SelectSingleNode("//Prog_Ver").InnerText;
+                        string newVersion = programNode.SelectSingleNode(".//Prog_Ver").InnerText;
                         if (CompareVersions(newVersion, AssemblyVersion) == false)
                         {
                             if (_autoStarted != true)
@@ -109,7 +109,7 @@ namespace QuickSenseConfigWizard
 
                         // we have a new version and wish to download it
 
-                        string newProgramFile = programNode.SelectSingleNode("//Prog_Installer").InnerText;
+                        string newProgramFile = programNode.SelectSingleNode(".//Prog_Installer").InnerText;
                         toolStripStatusLabel1.Text = "Downloading " + newProgramFile;
 
                         string newPathToFile = Application.CommonAppDataPath +
@@ -225,8 +225,8 @@ namespace QuickSenseConfigWizard
                     while (bytesSize > 0)
                     {
                         toStream.Write(streamByte, 0, bytesSize);
-                        bytesSize = fromStream.Read(streamByte, 0, lenght);
                         total += bytesSize;
+                        bytesSize = fromStream.Read(streamByte, 0, lenght);
                         if (fileSize != -1)
                         {
                             percentage = (int)(((float)total / (float)fileSize) * 100);
@@ -262,8 +262,8 @@ namespace QuickSenseConfigWizard
                 {
                     ftpClient = new WebClient();
 
-                    ftpClient.DownloadFile(new Uri(_serverIP + "/QSVersionInfo.xml"),
-                        "QSVersionInfo.xml");
+                    ftpClient.DownloadFile(new Uri(_serverIP + "/" + fileName),
+                        filePath + "\\" + fileName);
                 }
                 response.Close();
                 requestSize.Abort();

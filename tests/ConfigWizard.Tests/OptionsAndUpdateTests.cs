@@ -72,17 +72,24 @@ namespace ConfigWizard.Tests
             }
         }
 
-        [Fact]
-        public void AutostartedCheckWithNoNewerVersionSavesNothing()
+        static string Entry(string name, string version)
+        {
+            return "<Program><Prog_Name>" + name + "</Prog_Name><Prog_Ver>" + version +
+                "</Prog_Ver><Prog_Installer>" + name + "Setup.exe</Prog_Installer></Program>";
+        }
+
+        /// <summary>
+        /// Serves the version file at every path on a free loopback port, points the settings at
+        /// it and records each request.
+        /// </summary>
+        static HttpListener Serve(string programs, List<string> requests)
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             string server = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
 
-            byte[] versionFile = Encoding.UTF8.GetBytes("<Programs><Program><Prog_Name>ConfigWizard</Prog_Name>" +
-                "<Prog_Ver>1.0.0</Prog_Ver><Prog_Installer>Setup.exe</Prog_Installer></Program></Programs>");
-            List<string> requests = new List<string>();
+            byte[] versionFile = Encoding.UTF8.GetBytes("<Programs>" + programs + "</Programs>");
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(server + "/");
             listener.Start();
@@ -102,16 +109,23 @@ namespace ConfigWizard.Tests
                 }
                 catch (Exception) { }
             }) { IsBackground = true }.Start();
+            GlobalPreferences.Default.Reload();
+            GlobalPreferences.Default.HttpServer = server;
+            return listener;
+        }
 
+        [Fact]
+        public void AutostartedCheckWithNoNewerVersionSavesNothing()
+        {
+            List<string> requests = new List<string>();
+            HttpListener listener = Serve(Entry("ConfigWizard", "1.0.0"), requests);
             GlobalPreferences prefs = GlobalPreferences.Default;
-            prefs.Reload();
             DateTime lastUpdate = prefs.LastUpdate;
             string excluded = prefs.ExcludedVersion;
             string downloaded = Path.Combine(Application.CommonAppDataPath, "QSVersionInfo.xml");
             File.Delete(downloaded);
             try
             {
-                prefs.HttpServer = server;
                 using (SoftwareUpdater updater = new SoftwareUpdater(true))
                     Assert.Equal(DialogResult.Yes, updater.ShowDialog());
 
@@ -125,6 +139,46 @@ namespace ConfigWizard.Tests
             {
                 listener.Close();
                 prefs.Reload();
+            }
+        }
+
+        [Fact]
+        public void CheckFindsTheProgramsOwnEntryAmongOthers()
+        {
+            List<string> requests = new List<string>();
+            HttpListener listener = Serve(Entry("OtherTool", "0.5.0") + Entry("ConfigWizard", "1.1.0"), requests);
+            // Answers No to the offer of a newer version
+            bool offered = false;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    foreach (Control c in f.Controls)
+                    {
+                        if (c is Button && c.Text == "No" && !offered)
+                        {
+                            offered = true;
+                            ((Button)c).PerformClick();
+                            return;
+                        }
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                using (SoftwareUpdater updater = new SoftwareUpdater())
+                    Assert.Equal(DialogResult.Yes, updater.ShowDialog());
+
+                Assert.True(offered);
+                Assert.Equal(new[] { "HEAD /QSVersionInfo.xml", "GET /QSVersionInfo.xml" }, requests);
+            }
+            finally
+            {
+                timer.Dispose();
+                listener.Close();
+                GlobalPreferences.Default.Reload();
             }
         }
     }
