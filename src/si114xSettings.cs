@@ -303,7 +303,7 @@ namespace QuickSenseConfigWizard
             this.m_lblLED1_Max.Name = "m_lblLED1_Max";
             this.m_lblLED1_Max.Size = new Size(15, 16);
             this.m_lblLED1_Max.TabIndex = 7;
-            this.m_lblLED1_Max.Text = "8";
+            this.m_lblLED1_Max.Text = "157";
             //
             // m_lblLED1_Min
             //
@@ -312,7 +312,7 @@ namespace QuickSenseConfigWizard
             this.m_lblLED1_Min.Name = "m_lblLED1_Min";
             this.m_lblLED1_Min.Size = new Size(15, 16);
             this.m_lblLED1_Min.TabIndex = 6;
-            this.m_lblLED1_Min.Text = "1";
+            this.m_lblLED1_Min.Text = "6";
             //
             // m_trbLED1_Max
             //
@@ -488,7 +488,7 @@ namespace QuickSenseConfigWizard
             this.m_lblLED2_Max.Name = "m_lblLED2_Max";
             this.m_lblLED2_Max.Size = new Size(15, 16);
             this.m_lblLED2_Max.TabIndex = 7;
-            this.m_lblLED2_Max.Text = "8";
+            this.m_lblLED2_Max.Text = "157";
             //
             // m_lblLED2_Min
             //
@@ -497,7 +497,7 @@ namespace QuickSenseConfigWizard
             this.m_lblLED2_Min.Name = "m_lblLED2_Min";
             this.m_lblLED2_Min.Size = new Size(15, 16);
             this.m_lblLED2_Min.TabIndex = 6;
-            this.m_lblLED2_Min.Text = "1";
+            this.m_lblLED2_Min.Text = "6";
             //
             // m_trbLED2_Max
             //
@@ -564,7 +564,7 @@ namespace QuickSenseConfigWizard
             this.m_lblLED3_Max.Name = "m_lblLED3_Max";
             this.m_lblLED3_Max.Size = new Size(15, 16);
             this.m_lblLED3_Max.TabIndex = 7;
-            this.m_lblLED3_Max.Text = "8";
+            this.m_lblLED3_Max.Text = "157";
             //
             // m_lblLED3_Min
             //
@@ -573,7 +573,7 @@ namespace QuickSenseConfigWizard
             this.m_lblLED3_Min.Name = "m_lblLED3_Min";
             this.m_lblLED3_Min.Size = new Size(15, 16);
             this.m_lblLED3_Min.TabIndex = 6;
-            this.m_lblLED3_Min.Text = "1";
+            this.m_lblLED3_Min.Text = "6";
             //
             // m_trbLED3_Max
             //

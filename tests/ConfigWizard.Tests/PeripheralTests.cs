@@ -105,6 +105,12 @@ namespace ConfigWizard.Tests
             }
             using (Si114xSettings dlg = new Si114xSettings(new Peripheral("Si1143")))
                 Assert.True(Ui.Field<GroupBox>(dlg, "m_gbLED3").Enabled);
+            // Before any scroll, the labels show the currents of the bars' starting positions
+            using (Si114xSettings dlg = new Si114xSettings())
+            {
+                foreach (string led in new[] { "1", "2", "3" })
+                    Assert.Equal("6-157", Ui.Field<Label>(dlg, "m_lblLED" + led + "_Min").Text + "-" + Ui.Field<Label>(dlg, "m_lblLED" + led + "_Max").Text);
+            }
         }
 
         [Fact]
