@@ -7,7 +7,7 @@ namespace QuickSenseConfigWizard
  
     /// <summary>
     /// Options dialog that edits GlobalPreferences.Default in place. OK saves it and Cancel reloads
-    /// it, so every edit must go through those two paths.
+    /// it, as the main window does on any other close, so every edit must go through those paths.
     /// </summary>
     public class Dlg_Options : Form
     {
@@ -224,7 +224,7 @@ namespace QuickSenseConfigWizard
         private void m_CheckEnableTT_CheckedChanged(object sender, EventArgs e)
         {
             // Unlike the other options, this writes into the preferences on every toggle, not on
-            // OK. Cancel's Reload is what undoes it.
+            // OK. A Reload on Cancel, or on any other close without OK, is what undoes it.
             GlobalPreferences.Default.EnableToolTips = this.m_CheckEnableTT.Checked;
         }
 

@@ -200,7 +200,9 @@ namespace QuickSenseConfigWizard
 
         private void m_miOptions_Click(object sender, EventArgs e)
         {
-            new Dlg_Options().ShowDialog();
+            // Closed without OK, the dialog's edits are dropped, as Cancel does.
+            if (new Dlg_Options().ShowDialog() != DialogResult.OK)
+                GlobalPreferences.Default.Reload();
             m_pageComms.toolTip1.Active = GlobalPreferences.Default.EnableToolTips;
         }
 
