@@ -48,7 +48,8 @@ namespace QuickSenseConfigWizard
       this.toolTip1.Active = GlobalPreferences.Default.EnableToolTips;
       // Checking Lite runs its CheckedChanged handler, which calls EnableUART and
       // ChangeHashSetting and unchecks every transfer box. The defaults below are written after
-      // it, so they are what the table ends up holding.
+      // it, so they are what the table ends up holding. A stored project is read while the main
+      // window keeps these handlers from changing its table.
       this.m_rbtnQSCILite.Checked = true;
       if (load_defaults)
       {
