@@ -53,18 +53,18 @@ namespace QuickSenseConfigWizard
       this.m_rbtnQSCILite.Checked = true;
       if (load_defaults)
       {
-        this.mw.g_hashSettings[(object) "SERIAL_INTERFACE"] = (object) "QSCI_LITE";
-        this.mw.g_hashSettings[(object) "BOARD_ID"] = (object) 255;
-        this.mw.g_hashSettings[(object) "LOW_UPDATE_FREQUENCY"] = (object) 1;
-        this.mw.g_hashSettings[(object) "HIGH_UPDATE_FREQUENCY"] = (object) 100;
-        this.mw.g_hashSettings[(object) "RX_BUFFER_SIZE"] = (object) 8;
-        this.mw.g_hashSettings[(object) "ENUMERATION_INFO"] = (object) true;
-        this.mw.g_hashSettings[(object) "TRANSFER_MODE_SUPPORTED"] = (object) 7;
-        this.mw.g_hashSettings[(object) "TRANSFER_TYPE_SUPPORTED"] = (object) 3;
+        this.mw.g_hashSettings["SERIAL_INTERFACE"] = "QSCI_LITE";
+        this.mw.g_hashSettings["BOARD_ID"] = 255;
+        this.mw.g_hashSettings["LOW_UPDATE_FREQUENCY"] = 1;
+        this.mw.g_hashSettings["HIGH_UPDATE_FREQUENCY"] = 100;
+        this.mw.g_hashSettings["RX_BUFFER_SIZE"] = 8;
+        this.mw.g_hashSettings["ENUMERATION_INFO"] = true;
+        this.mw.g_hashSettings["TRANSFER_MODE_SUPPORTED"] = 7;
+        this.mw.g_hashSettings["TRANSFER_TYPE_SUPPORTED"] = 3;
       }
       else
       {
-        switch (this.mw.g_hashSettings[(object) "SERIAL_INTERFACE"].ToString())
+        switch (this.mw.g_hashSettings["SERIAL_INTERFACE"].ToString())
         {
           case "QSCI":
             this.m_rbtnQSCIFull.Checked = true;
@@ -77,23 +77,23 @@ namespace QuickSenseConfigWizard
             this.m_rbtnQSCIDisabled.Checked = true;
             break;
         }
-        this.gswBoardIDNum.Value = (Decimal) System.Convert.ToInt32(this.mw.g_hashSettings[(object) "BOARD_ID"]);
+        this.gswBoardIDNum.Value = System.Convert.ToInt32(this.mw.g_hashSettings["BOARD_ID"]);
         // Value must lie within the control's Minimum and Maximum or the setter throws. The
         // maximum goes first: its handler raises the default control's Maximum to it.
-        this.gswMaxFreqNum.Value = (Decimal) System.Convert.ToInt32(this.mw.g_hashSettings[(object) "HIGH_UPDATE_FREQUENCY"]);
-        this.gswUpdateFreqNum.Value = (Decimal) System.Convert.ToInt32(this.mw.g_hashSettings[(object) "LOW_UPDATE_FREQUENCY"]);
-        this.m_nudRXBuffSize.Value = (Decimal) System.Convert.ToInt32(this.mw.g_hashSettings[(object) "RX_BUFFER_SIZE"]);
-        this.gswEnumInfoCheck.Checked = System.Convert.ToBoolean(this.mw.g_hashSettings[(object) "ENUMERATION_INFO"]);
+        this.gswMaxFreqNum.Value = System.Convert.ToInt32(this.mw.g_hashSettings["HIGH_UPDATE_FREQUENCY"]);
+        this.gswUpdateFreqNum.Value = System.Convert.ToInt32(this.mw.g_hashSettings["LOW_UPDATE_FREQUENCY"]);
+        this.m_nudRXBuffSize.Value = System.Convert.ToInt32(this.mw.g_hashSettings["RX_BUFFER_SIZE"]);
+        this.gswEnumInfoCheck.Checked = System.Convert.ToBoolean(this.mw.g_hashSettings["ENUMERATION_INFO"]);
         // Bit 1 is Periodic, 2 is Update and 4 is Demand. For example, 5 checks Periodic and
         // Demand.
-        short int16_1 = System.Convert.ToInt16(this.mw.g_hashSettings[(object) "TRANSFER_MODE_SUPPORTED"]);
-        this.gswTMPeriodic.Checked = ((int) int16_1 & 1) > 0;
-        this.gswTMUpdate.Checked = ((int) int16_1 & 2) > 0;
-        this.gswTMDemand.Checked = ((int) int16_1 & 4) > 0;
+        short transferModes = System.Convert.ToInt16(this.mw.g_hashSettings["TRANSFER_MODE_SUPPORTED"]);
+        this.gswTMPeriodic.Checked = (transferModes & 1) > 0;
+        this.gswTMUpdate.Checked = (transferModes & 2) > 0;
+        this.gswTMDemand.Checked = (transferModes & 4) > 0;
         // Bit 1 is Selected and bit 2 is Selected and Updated. The default of 3 checks both.
-        short int16_2 = System.Convert.ToInt16(this.mw.g_hashSettings[(object) "TRANSFER_TYPE_SUPPORTED"]);
-        this.gswTTSel.Checked = ((int) int16_2 & 1) > 0;
-        this.gswTTSelAndUpdated.Checked = ((int) int16_2 & 2) > 0;
+        short transferTypes = System.Convert.ToInt16(this.mw.g_hashSettings["TRANSFER_TYPE_SUPPORTED"]);
+        this.gswTTSel.Checked = (transferTypes & 1) > 0;
+        this.gswTTSelAndUpdated.Checked = (transferTypes & 2) > 0;
       }
     }
 
@@ -148,7 +148,7 @@ namespace QuickSenseConfigWizard
     private void gswUpdateFreqNum_ValueChanged(object sender, System.EventArgs e)
     {
       // Stores a decimal, not an int. The loader goes through Convert.ToInt32, which reads either.
-      this.mw.ChangeHashSetting("LOW_UPDATE_FREQUENCY", (object) this.gswUpdateFreqNum.Value);
+      this.mw.ChangeHashSetting("LOW_UPDATE_FREQUENCY", this.gswUpdateFreqNum.Value);
     }
 
     private void gswMaxFreqNum_ValueChanged(object sender, System.EventArgs e)
@@ -159,7 +159,7 @@ namespace QuickSenseConfigWizard
       if (this.gswUpdateFreqNum.Value > this.gswMaxFreqNum.Value)
         this.gswUpdateFreqNum.Value = this.gswMaxFreqNum.Value;
       this.gswUpdateFreqNum.Maximum = this.gswMaxFreqNum.Value;
-      this.mw.ChangeHashSetting("HIGH_UPDATE_FREQUENCY", (object) this.gswMaxFreqNum.Value);
+      this.mw.ChangeHashSetting("HIGH_UPDATE_FREQUENCY", this.gswMaxFreqNum.Value);
     }
 
     private void m_rbtnQSCIFull_CheckedChanged(object sender, System.EventArgs e)
@@ -169,7 +169,7 @@ namespace QuickSenseConfigWizard
       if (!this.m_rbtnQSCIFull.Checked)
         return;
       this.mw.EnableUART(true);
-      this.mw.ChangeHashSetting("SERIAL_INTERFACE", (object) "QSCI");
+      this.mw.ChangeHashSetting("SERIAL_INTERFACE", "QSCI");
       this.SetSerialInterfaceState("QSCI");
     }
 
@@ -178,7 +178,7 @@ namespace QuickSenseConfigWizard
       if (!this.m_rbtnQSCILite.Checked)
         return;
       this.mw.EnableUART(true);
-      this.mw.ChangeHashSetting("SERIAL_INTERFACE", (object) "QSCI_LITE");
+      this.mw.ChangeHashSetting("SERIAL_INTERFACE", "QSCI_LITE");
       this.SetSerialInterfaceState("QSCI_LITE");
     }
 
@@ -187,23 +187,23 @@ namespace QuickSenseConfigWizard
       if (!this.m_rbtnQSCIDisabled.Checked)
         return;
       this.mw.EnableUART(false);
-      this.mw.ChangeHashSetting("SERIAL_INTERFACE", (object) "DISABLED");
+      this.mw.ChangeHashSetting("SERIAL_INTERFACE", "DISABLED");
       this.SetSerialInterfaceState("DISABLED");
     }
 
     private void m_nudRXBuffSize_ValueChanged(object sender, System.EventArgs e)
     {
-      this.mw.ChangeHashSetting("RX_BUFFER_SIZE", (object) this.m_nudRXBuffSize.Value);
+      this.mw.ChangeHashSetting("RX_BUFFER_SIZE", this.m_nudRXBuffSize.Value);
     }
 
     private void gswBoardIDNum_ValueChanged(object sender, System.EventArgs e)
     {
-      this.mw.ChangeHashSetting("BOARD_ID", (object) this.gswBoardIDNum.Value);
+      this.mw.ChangeHashSetting("BOARD_ID", this.gswBoardIDNum.Value);
     }
 
     private void gswEnumInfoCheck_CheckedChanged(object sender, System.EventArgs e)
     {
-      this.mw.ChangeHashSetting("ENUMERATION_INFO", (object) this.gswEnumInfoCheck.Checked);
+      this.mw.ChangeHashSetting("ENUMERATION_INFO", this.gswEnumInfoCheck.Checked);
     }
 
     private void m_TransferModeChanged(object sender, System.EventArgs e)
@@ -213,10 +213,10 @@ namespace QuickSenseConfigWizard
       if (this.gswTMPeriodic.Checked)
         ++num;
       if (this.gswTMUpdate.Checked)
-        num += (byte) 2;
+        num += 2;
       if (this.gswTMDemand.Checked)
-        num += (byte) 4;
-      this.mw.ChangeHashSetting("TRANSFER_MODE_SUPPORTED", (object) num);
+        num += 4;
+      this.mw.ChangeHashSetting("TRANSFER_MODE_SUPPORTED", num);
     }
 
     private void m_TransferTypeChanged(object sender, System.EventArgs e)
@@ -225,8 +225,8 @@ namespace QuickSenseConfigWizard
       if (this.gswTTSel.Checked)
         ++num;
       if (this.gswTTSelAndUpdated.Checked)
-        num += (byte) 2;
-      this.mw.ChangeHashSetting("TRANSFER_TYPE_SUPPORTED", (object) num);
+        num += 2;
+      this.mw.ChangeHashSetting("TRANSFER_TYPE_SUPPORTED", num);
     }
 
     protected override void Dispose(bool disposing)
@@ -238,7 +238,7 @@ namespace QuickSenseConfigWizard
 
     private void InitializeComponent()
     {
-      this.components = (IContainer) new Container();
+      this.components = new Container();
       ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof (CommunicationsPage));
       this.cmwSettingsBox = new GroupBox();
       this.groupBox1 = new GroupBox();
@@ -277,10 +277,10 @@ namespace QuickSenseConfigWizard
       this.m_panelLPWarning.SuspendLayout();
       this.SuspendLayout();
       this.cmwSettingsBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-      this.cmwSettingsBox.Controls.Add((Control) this.groupBox1);
-      this.cmwSettingsBox.Controls.Add((Control) this.gswSIBox);
-      this.cmwSettingsBox.Controls.Add((Control) this.gswTxInfoBox);
-      this.cmwSettingsBox.Controls.Add((Control) this.m_panelLPWarning);
+      this.cmwSettingsBox.Controls.Add(this.groupBox1);
+      this.cmwSettingsBox.Controls.Add(this.gswSIBox);
+      this.cmwSettingsBox.Controls.Add(this.gswTxInfoBox);
+      this.cmwSettingsBox.Controls.Add(this.m_panelLPWarning);
       this.cmwSettingsBox.Font = new Font("Tahoma", 12f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
       this.cmwSettingsBox.ForeColor = SystemColors.ControlText;
       this.cmwSettingsBox.Location = new Point(0, 0);
@@ -290,9 +290,9 @@ namespace QuickSenseConfigWizard
       this.cmwSettingsBox.TabStop = false;
       this.cmwSettingsBox.Text = "Communications Settings";
       this.groupBox1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-      this.groupBox1.Controls.Add((Control) this.m_rbtnQSCIDisabled);
-      this.groupBox1.Controls.Add((Control) this.m_rbtnQSCILite);
-      this.groupBox1.Controls.Add((Control) this.m_rbtnQSCIFull);
+      this.groupBox1.Controls.Add(this.m_rbtnQSCIDisabled);
+      this.groupBox1.Controls.Add(this.m_rbtnQSCILite);
+      this.groupBox1.Controls.Add(this.m_rbtnQSCIFull);
       this.groupBox1.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.groupBox1.Location = new Point(6, 26);
       this.groupBox1.Name = "groupBox1";
@@ -314,7 +314,7 @@ namespace QuickSenseConfigWizard
       this.m_rbtnQSCILite.Size = new Size(79, 20);
       this.m_rbtnQSCILite.TabIndex = 1;
       this.m_rbtnQSCILite.Text = "QSCI Lite";
-      this.toolTip1.SetToolTip((Control) this.m_rbtnQSCILite, componentResourceManager.GetString("m_rbtnQSCILite.ToolTip"));
+      this.toolTip1.SetToolTip(this.m_rbtnQSCILite, componentResourceManager.GetString("m_rbtnQSCILite.ToolTip"));
       this.m_rbtnQSCILite.UseVisualStyleBackColor = true;
       this.m_rbtnQSCILite.CheckedChanged += new EventHandler(this.m_rbtnQSCILite_CheckedChanged);
       this.m_rbtnQSCIFull.AutoSize = true;
@@ -325,18 +325,18 @@ namespace QuickSenseConfigWizard
       this.m_rbtnQSCIFull.TabIndex = 0;
       this.m_rbtnQSCIFull.TabStop = true;
       this.m_rbtnQSCIFull.Text = "QSCI";
-      this.toolTip1.SetToolTip((Control) this.m_rbtnQSCIFull, componentResourceManager.GetString("m_rbtnQSCIFull.ToolTip"));
+      this.toolTip1.SetToolTip(this.m_rbtnQSCIFull, componentResourceManager.GetString("m_rbtnQSCIFull.ToolTip"));
       this.m_rbtnQSCIFull.UseVisualStyleBackColor = true;
       this.m_rbtnQSCIFull.CheckedChanged += new EventHandler(this.m_rbtnQSCIFull_CheckedChanged);
       this.gswSIBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-      this.gswSIBox.Controls.Add((Control) this.m_nudRXBuffSize);
-      this.gswSIBox.Controls.Add((Control) this.label1);
-      this.gswSIBox.Controls.Add((Control) this.label7);
-      this.gswSIBox.Controls.Add((Control) this.label8);
-      this.gswSIBox.Controls.Add((Control) this.gswMaxFreqNum);
-      this.gswSIBox.Controls.Add((Control) this.label46);
-      this.gswSIBox.Controls.Add((Control) this.gswUpdateFreqNum);
-      this.gswSIBox.Controls.Add((Control) this.gswBoardIDNum);
+      this.gswSIBox.Controls.Add(this.m_nudRXBuffSize);
+      this.gswSIBox.Controls.Add(this.label1);
+      this.gswSIBox.Controls.Add(this.label7);
+      this.gswSIBox.Controls.Add(this.label8);
+      this.gswSIBox.Controls.Add(this.gswMaxFreqNum);
+      this.gswSIBox.Controls.Add(this.label46);
+      this.gswSIBox.Controls.Add(this.gswUpdateFreqNum);
+      this.gswSIBox.Controls.Add(this.gswBoardIDNum);
       this.gswSIBox.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.gswSIBox.Location = new Point(6, 88);
       this.gswSIBox.Name = "gswSIBox";
@@ -345,27 +345,12 @@ namespace QuickSenseConfigWizard
       this.gswSIBox.TabStop = false;
       this.gswSIBox.Text = "Communication Settings";
       this.m_nudRXBuffSize.Location = new Point(230, 105);
-      NumericUpDown nudRxBuffSize = this.m_nudRXBuffSize;
-      int[] bits1 = new int[4]
-      {
-        byte.MaxValue,
-        0,
-        0,
-        0
-      };
-      Decimal num1 = new Decimal(bits1);
-      nudRxBuffSize.Maximum = num1;
-      NumericUpDown nudRxBuffSize1 = this.m_nudRXBuffSize;
-      int[] bits2 = new int[4]{ 8, 0, 0, 0 };
-      Decimal num2 = new Decimal(bits2);
-      nudRxBuffSize1.Minimum = num2;
+      this.m_nudRXBuffSize.Maximum = new Decimal(new int[4] { byte.MaxValue, 0, 0, 0 });
+      this.m_nudRXBuffSize.Minimum = new Decimal(new int[4] { 8, 0, 0, 0 });
       this.m_nudRXBuffSize.Name = "m_nudRXBuffSize";
       this.m_nudRXBuffSize.Size = new Size(136, 23);
       this.m_nudRXBuffSize.TabIndex = 3;
-      NumericUpDown nudRxBuffSize2 = this.m_nudRXBuffSize;
-      int[] bits3 = new int[4]{ 8, 0, 0, 0 };
-      Decimal num3 = new Decimal(bits3);
-      nudRxBuffSize2.Value = num3;
+      this.m_nudRXBuffSize.Value = new Decimal(new int[4] { 8, 0, 0, 0 });
       this.m_nudRXBuffSize.ValueChanged += new EventHandler(this.m_nudRXBuffSize_ValueChanged);
       this.label1.AutoSize = true;
       this.label1.Location = new Point(6, 107);
@@ -373,7 +358,7 @@ namespace QuickSenseConfigWizard
       this.label1.Size = new Size(90, 16);
       this.label1.TabIndex = 7;
       this.label1.Text = "RX Buffer Size";
-      this.toolTip1.SetToolTip((Control) this.label1, componentResourceManager.GetString("label1.ToolTip"));
+      this.toolTip1.SetToolTip(this.label1, componentResourceManager.GetString("label1.ToolTip"));
       this.label7.AutoSize = true;
       this.label7.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.label7.Location = new Point(6, 19);
@@ -381,7 +366,7 @@ namespace QuickSenseConfigWizard
       this.label7.Size = new Size(57, 16);
       this.label7.TabIndex = 4;
       this.label7.Text = "Board ID";
-      this.toolTip1.SetToolTip((Control) this.label7, componentResourceManager.GetString("label7.ToolTip"));
+      this.toolTip1.SetToolTip(this.label7, componentResourceManager.GetString("label7.ToolTip"));
       this.label8.AutoSize = true;
       this.label8.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.label8.Location = new Point(6, 49);
@@ -389,26 +374,14 @@ namespace QuickSenseConfigWizard
       this.label8.Size = new Size(155, 16);
       this.label8.TabIndex = 5;
       this.label8.Text = "Default Update Frequency";
-      this.toolTip1.SetToolTip((Control) this.label8, componentResourceManager.GetString("label8.ToolTip"));
+      this.toolTip1.SetToolTip(this.label8, componentResourceManager.GetString("label8.ToolTip"));
       this.gswMaxFreqNum.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.gswMaxFreqNum.Location = new Point(230, 76);
-      NumericUpDown gswMaxFreqNum1 = this.gswMaxFreqNum;
-      int[] bits4 = new int[4]
-      {
-        byte.MaxValue,
-        0,
-        0,
-        0
-      };
-      Decimal num4 = new Decimal(bits4);
-      gswMaxFreqNum1.Maximum = num4;
+      this.gswMaxFreqNum.Maximum = new Decimal(new int[4] { byte.MaxValue, 0, 0, 0 });
       this.gswMaxFreqNum.Name = "gswMaxFreqNum";
       this.gswMaxFreqNum.Size = new Size(136, 23);
       this.gswMaxFreqNum.TabIndex = 2;
-      NumericUpDown gswMaxFreqNum2 = this.gswMaxFreqNum;
-      int[] bits5 = new int[4]{ 100, 0, 0, 0 };
-      Decimal num5 = new Decimal(bits5);
-      gswMaxFreqNum2.Value = num5;
+      this.gswMaxFreqNum.Value = new Decimal(new int[4] { 100, 0, 0, 0 });
       this.gswMaxFreqNum.ValueChanged += new EventHandler(this.gswMaxFreqNum_ValueChanged);
       this.label46.AutoSize = true;
       this.label46.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
@@ -417,52 +390,31 @@ namespace QuickSenseConfigWizard
       this.label46.Size = new Size(138, 16);
       this.label46.TabIndex = 6;
       this.label46.Text = "Max Update Frequency";
-      this.toolTip1.SetToolTip((Control) this.label46, componentResourceManager.GetString("label46.ToolTip"));
+      this.toolTip1.SetToolTip(this.label46, componentResourceManager.GetString("label46.ToolTip"));
       this.gswUpdateFreqNum.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.gswUpdateFreqNum.Location = new Point(230, 47);
       this.gswUpdateFreqNum.Name = "gswUpdateFreqNum";
       this.gswUpdateFreqNum.Size = new Size(136, 23);
       this.gswUpdateFreqNum.TabIndex = 1;
-      NumericUpDown gswUpdateFreqNum = this.gswUpdateFreqNum;
-      int[] bits6 = new int[4]{ 1, 0, 0, 0 };
-      Decimal num6 = new Decimal(bits6);
-      gswUpdateFreqNum.Value = num6;
+      this.gswUpdateFreqNum.Value = new Decimal(new int[4] { 1, 0, 0, 0 });
       this.gswUpdateFreqNum.ValueChanged += new EventHandler(this.gswUpdateFreqNum_ValueChanged);
       this.gswBoardIDNum.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.gswBoardIDNum.Location = new Point(230, 17);
-      NumericUpDown gswBoardIDNum1 = this.gswBoardIDNum;
-      int[] bits7 = new int[4]
-      {
-        byte.MaxValue,
-        0,
-        0,
-        0
-      };
-      Decimal num7 = new Decimal(bits7);
-      gswBoardIDNum1.Maximum = num7;
+      this.gswBoardIDNum.Maximum = new Decimal(new int[4] { byte.MaxValue, 0, 0, 0 });
       this.gswBoardIDNum.Name = "gswBoardIDNum";
       this.gswBoardIDNum.Size = new Size(136, 23);
       this.gswBoardIDNum.TabIndex = 0;
-      NumericUpDown gswBoardIdNum = this.gswBoardIDNum;
-      int[] bits8 = new int[4]
-      {
-        byte.MaxValue,
-        0,
-        0,
-        0
-      };
-      Decimal num8 = new Decimal(bits8);
-      gswBoardIdNum.Value = num8;
+      this.gswBoardIDNum.Value = new Decimal(new int[4] { byte.MaxValue, 0, 0, 0 });
       this.gswBoardIDNum.ValueChanged += new EventHandler(this.gswBoardIDNum_ValueChanged);
       this.gswTxInfoBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-      this.gswTxInfoBox.Controls.Add((Control) this.gswTTSelAndUpdated);
-      this.gswTxInfoBox.Controls.Add((Control) this.gswTTSel);
-      this.gswTxInfoBox.Controls.Add((Control) this.gswTMDemand);
-      this.gswTxInfoBox.Controls.Add((Control) this.gswTMUpdate);
-      this.gswTxInfoBox.Controls.Add((Control) this.gswTMPeriodic);
-      this.gswTxInfoBox.Controls.Add((Control) this.gswEnumInfoCheck);
-      this.gswTxInfoBox.Controls.Add((Control) this.label13);
-      this.gswTxInfoBox.Controls.Add((Control) this.label12);
+      this.gswTxInfoBox.Controls.Add(this.gswTTSelAndUpdated);
+      this.gswTxInfoBox.Controls.Add(this.gswTTSel);
+      this.gswTxInfoBox.Controls.Add(this.gswTMDemand);
+      this.gswTxInfoBox.Controls.Add(this.gswTMUpdate);
+      this.gswTxInfoBox.Controls.Add(this.gswTMPeriodic);
+      this.gswTxInfoBox.Controls.Add(this.gswEnumInfoCheck);
+      this.gswTxInfoBox.Controls.Add(this.label13);
+      this.gswTxInfoBox.Controls.Add(this.label12);
       this.gswTxInfoBox.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.gswTxInfoBox.Location = new Point(6, 232);
       this.gswTxInfoBox.Name = "gswTxInfoBox";
@@ -534,7 +486,7 @@ namespace QuickSenseConfigWizard
       this.gswEnumInfoCheck.Size = new Size(202, 20);
       this.gswEnumInfoCheck.TabIndex = 0;
       this.gswEnumInfoCheck.Text = "Send Enumeration Information";
-      this.toolTip1.SetToolTip((Control) this.gswEnumInfoCheck, componentResourceManager.GetString("gswEnumInfoCheck.ToolTip"));
+      this.toolTip1.SetToolTip(this.gswEnumInfoCheck, componentResourceManager.GetString("gswEnumInfoCheck.ToolTip"));
       this.gswEnumInfoCheck.UseVisualStyleBackColor = true;
       this.gswEnumInfoCheck.CheckedChanged += new EventHandler(this.gswEnumInfoCheck_CheckedChanged);
       this.label13.AutoSize = true;
@@ -544,7 +496,7 @@ namespace QuickSenseConfigWizard
       this.label13.Size = new Size(89, 16);
       this.label13.TabIndex = 7;
       this.label13.Text = "Transfer Type";
-      this.toolTip1.SetToolTip((Control) this.label13, "Transfer Type\r\n\r\nSelect which transfer types will be supported by your\r\nfirmware.  For more information please refer to AN366.");
+      this.toolTip1.SetToolTip(this.label13, "Transfer Type\r\n\r\nSelect which transfer types will be supported by your\r\nfirmware.  For more information please refer to AN366.");
       this.label12.AutoSize = true;
       this.label12.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.label12.Location = new Point(6, 48);
@@ -552,9 +504,9 @@ namespace QuickSenseConfigWizard
       this.label12.Size = new Size(92, 16);
       this.label12.TabIndex = 6;
       this.label12.Text = "Transfer Mode";
-      this.toolTip1.SetToolTip((Control) this.label12, componentResourceManager.GetString("label12.ToolTip"));
+      this.toolTip1.SetToolTip(this.label12, componentResourceManager.GetString("label12.ToolTip"));
       this.m_panelLPWarning.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-      this.m_panelLPWarning.Controls.Add((Control) this.label2);
+      this.m_panelLPWarning.Controls.Add(this.label2);
       this.m_panelLPWarning.Location = new Point(3, 26);
       this.m_panelLPWarning.Name = "m_panelLPWarning";
       this.m_panelLPWarning.Size = new Size(378, 388);
@@ -571,7 +523,7 @@ namespace QuickSenseConfigWizard
       this.toolTip1.InitialDelay = 500;
       this.toolTip1.ReshowDelay = 100;
       this.AutoScaleMode = AutoScaleMode.None;
-      this.Controls.Add((Control) this.cmwSettingsBox);
+      this.Controls.Add(this.cmwSettingsBox);
       this.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.Name = nameof (CommunicationsPage);
       this.Size = new Size(387, 422);
