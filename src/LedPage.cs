@@ -84,9 +84,6 @@ namespace QuickSenseConfigWizard
                 // disabled.
                 if (pp.PinNumber != -1)
                 {
-                    // determine what choice has been made by the user...
-                    int iPeriInd = mw.page_ps.pswPeripheralSelector.SelectedIndex;
-
                     if (pp.AssignedFunction == PIN_FUNCTION.I_OFF)     // default is unassigned
                     {
                         e.Style.CellValue = "";
@@ -115,7 +112,6 @@ namespace QuickSenseConfigWizard
                     else if (pp.AssignedFunction == PIN_FUNCTION.I_PERI)
                     {
                         int iPeri = pp.Periph;
-                        int iPin = pp.Periph_Pin;
 
                         e.Style.CellValue = mw.ThePeriphs[iPeri].Periph_Name;
                         e.Style.BackColor = GlobalPreferences.Default.DisabledColor;
