@@ -11,7 +11,7 @@ namespace QuickSenseConfigWizard
 {
     public partial class SoftwareUpdater : Form
     {
-        private string _serverIP = GlobalPreferences.Default.HttpServer;
+        private string _serverUrl = GlobalPreferences.Default.HttpServer;
 
         private string _userID = "updateuser";
         private string _password = "<password>";
@@ -201,15 +201,15 @@ namespace QuickSenseConfigWizard
                     status = "Invalid file name: " + fileName;
                     return false;
                 }
-                WebRequest requestSize = (HttpWebRequest)WebRequest.Create(new Uri(_serverIP + "/" + fileName));
+                WebRequest requestSize = (HttpWebRequest)WebRequest.Create(new Uri(_serverUrl + "/" + fileName));
                 requestSize.Method = "HEAD";
                 requestSize.Timeout = 3 * 10 * 100;
                 WebResponse response = requestSize.GetResponse();
                 int fileSize;
-                WebClient ftpClient = new WebClient();
+                WebClient webClient = new WebClient();
                 if (int.TryParse(response.Headers.Get("Content-Length"), out fileSize))
                 {
-                    Stream fromStream = ftpClient.OpenRead(_serverIP + "/" + fileName);
+                    Stream fromStream = webClient.OpenRead(_serverUrl + "/" + fileName);
                     Int32 bytesSize;
                     int lenght = 2048;
                     byte[] streamByte = new byte[lenght];
@@ -260,9 +260,9 @@ namespace QuickSenseConfigWizard
                 }
                 else
                 {
-                    ftpClient = new WebClient();
+                    webClient = new WebClient();
 
-                    ftpClient.DownloadFile(new Uri(_serverIP + "/" + fileName),
+                    webClient.DownloadFile(new Uri(_serverUrl + "/" + fileName),
                         filePath + "\\" + fileName);
                 }
                 response.Close();
